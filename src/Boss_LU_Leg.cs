@@ -1,0 +1,50 @@
+using UnityEngine;
+
+/// <summary>
+/// Counts hits on this leg. Boss_MainBody sums the count into health and clears the flag after the
+/// flinch.
+/// </summary>
+public class Boss_LU_Leg : MonoBehaviour {
+
+
+	public GameObject blood_blast;
+	public GameObject RgmBlast;
+	public int Boss_LU_legsHit_count;
+	private Vector3 BossHitPos;
+	public bool golihit_LU_Legs;
+
+
+
+	void Start () {
+
+		golihit_LU_Legs = false;
+		Boss_LU_legsHit_count = 0;
+	}
+
+
+	void Update () {
+		
+	}
+
+	public void OnCollisionEnter(Collision col){
+
+		// Unity names spawned copies "Name(Clone)", so renaming a bullet prefab stops its hits
+		// counting.
+		if(col.gameObject.name == "Bullet(Clone)"){
+			golihit_LU_Legs = true;
+			Boss_LU_legsHit_count++;
+			Destroy (col.gameObject);
+			BossHitPos = col.gameObject.transform.position;
+			Instantiate(blood_blast,new Vector3(BossHitPos.x,BossHitPos.y,BossHitPos.z),Quaternion.identity);
+
+		}
+		if (col.gameObject.name == "RgmBullet(Clone)") {
+			golihit_LU_Legs = true;
+			Boss_LU_legsHit_count++;
+			Destroy (col.gameObject);
+			BossHitPos = col.gameObject.transform.position;
+			Instantiate (RgmBlast, new Vector3 (BossHitPos.x, BossHitPos.y, BossHitPos.z), Quaternion.identity);
+		}
+	}
+
+}

@@ -1,0 +1,48 @@
+using UnityEngine;
+
+/// <summary>
+/// Counts hits on the right hand. Boss_MainBody sums the count into health and clears the flag
+/// after the flinch.
+/// </summary>
+public class Boss_RightHand : MonoBehaviour {
+
+
+	public GameObject blood_blast;
+	public GameObject RgmBlast;
+	public int BossRightHandHit_count;
+	private Vector3 BossHitPos;
+	public bool golihit_righthand;
+
+
+	void Start () {
+
+		golihit_righthand = false;
+		BossRightHandHit_count = 0;
+	}
+
+
+	void Update () {
+		
+	}
+
+	public void OnCollisionEnter(Collision col){
+		
+		// Unity names spawned copies "Name(Clone)", so renaming a bullet prefab stops its hits
+		// counting.
+		if(col.gameObject.name == "Bullet(Clone)"){
+			golihit_righthand = true;
+			BossRightHandHit_count++;
+			Destroy (col.gameObject);
+			BossHitPos = col.gameObject.transform.position;
+			Instantiate(blood_blast,new Vector3(BossHitPos.x,BossHitPos.y,BossHitPos.z),Quaternion.identity);
+
+		}
+		if (col.gameObject.name == "RgmBullet(Clone)") {
+			golihit_righthand = true;
+			BossRightHandHit_count++;
+			Destroy (col.gameObject);
+			BossHitPos = col.gameObject.transform.position;
+			Instantiate (RgmBlast, new Vector3 (BossHitPos.x, BossHitPos.y, BossHitPos.z), Quaternion.identity);
+		}
+	}
+}

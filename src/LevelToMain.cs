@@ -1,0 +1,36 @@
+using UnityEngine;
+using UnityEngine.SceneManagement;
+using UnityEngine.UI;
+public class leveltomain : MonoBehaviour
+{
+    // Start is called before the first frame update
+    void Start()
+    {
+          
+        
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+        
+    }
+    public void Onclick_home()
+    { 
+        SceneManager.LoadScene("MainPage");
+    
+    }
+    public void Onclick_nextlevel()
+    {  
+        // Restores normal speed, in case the level was paused, before the level page opens.
+        Time.timeScale=1;
+        
+       
+
+       SceneManager.LoadScene("LevelPage");
+       
+
+
+
+    }
+}

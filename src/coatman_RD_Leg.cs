@@ -1,0 +1,59 @@
+using UnityEngine;
+
+/// <summary>
+/// Counts bullet hits on this leg and spawns effects; other scripts can read the public count and
+/// flag.
+/// </summary>
+public class coatman_RD_Leg : MonoBehaviour {
+	
+	public GameObject blood_blast;
+	public GameObject BlastRgm;
+	public int RD_legsHit_count;
+	Vector3 CoatmanHitPos;
+	public bool golihit_RD_Legs;
+	
+	void Start () {
+	
+		golihit_RD_Legs = false;
+		RD_legsHit_count=0;
+	}
+	
+	
+	
+	void Update () {
+	}
+	
+		
+	public void OnCollisionEnter (Collision col) 
+	{	
+		// An RGM round matches this test and the next one, so it counts two hits and spawns both
+		// blood and blast.
+		if (col.gameObject.name == "Bullet(Clone)"|| col.gameObject.name=="RgmBullet(Clone)") 
+		{
+			golihit_RD_Legs = true;	
+			RD_legsHit_count++;
+			Destroy (col.gameObject);
+			
+						
+			// Still readable because Destroy waits until the end of the frame.
+			CoatmanHitPos =col.gameObject.transform.position;
+			Instantiate(blood_blast, new Vector3(CoatmanHitPos.x,CoatmanHitPos.y,CoatmanHitPos.z), Quaternion.identity);
+			
+		}
+		
+	
+
+		if (col.gameObject.name == "RgmBullet(Clone)") 
+		{
+			golihit_RD_Legs = true;	
+			RD_legsHit_count++;
+			Destroy (col.gameObject);
+			
+						
+			CoatmanHitPos =col.gameObject.transform.position;
+			Instantiate(BlastRgm, new Vector3(CoatmanHitPos.x,CoatmanHitPos.y,CoatmanHitPos.z), Quaternion.identity);
+			
+		}
+	}
+	
+}
