@@ -28,8 +28,8 @@ public class Bullet_Generat : MonoBehaviour
 	public GameObject BerettaSpark;
 	public GameObject BerettaSparkpos;
 	/// <summary>
-	/// Set true after each Beretta shot and never cleared here, so another shot needs code
-	/// elsewhere to reset it.
+	/// Set true after each Beretta shot and cleared when fire is released
+	/// (touchtouch.OnRelease_fire), so each press gives one shot.
 	/// </summary>
 	public static bool _once;
 	public static bool attackwithAnimation;
@@ -235,7 +235,7 @@ public class Bullet_Generat : MonoBehaviour
 			
 			// A shot needs the fire input, no pending shot or animation, no reload, ammunition
 			// above zero, an unpaused game and no scene rotation.
-			if(MultiTouchScript.fire_fire && _once==false && attackwithAnimation==false && BarettaGunReload==false && PlayerPrefs.GetInt("BarettaBulletNo")>0 && PauseControl.Gamepause==false && game_controller.SceneRotation==false)
+			if(touchtouch.fire_bullet && _once==false && attackwithAnimation==false && BarettaGunReload==false && PlayerPrefs.GetInt("BarettaBulletNo")>0 && PauseControl.Gamepause==false && game_controller.SceneRotation==false)
 			{
 				
 				BarettaGun_Attack=true;			
@@ -275,7 +275,7 @@ public class Bullet_Generat : MonoBehaviour
 			
 			// Unlike the Beretta, no _once2 latch is set here, so the AK12 fires every frame while
 			// fire is held and ammunition lasts.
-			if(MultiTouchScript.fire_fire && _once2==false && Ak12GunReload==false && Ak12_AttackwithAnimation==false && PlayerPrefs.GetInt("AK12BulletNo")>0 && PauseControl.Gamepause==false && game_controller.SceneRotation==false)
+			if(touchtouch.fire_bullet && _once2==false && Ak12GunReload==false && Ak12_AttackwithAnimation==false && PlayerPrefs.GetInt("AK12BulletNo")>0 && PauseControl.Gamepause==false && game_controller.SceneRotation==false)
 			{
 				
 				Ak12Gun_Attack=true;			
@@ -304,7 +304,7 @@ public class Bullet_Generat : MonoBehaviour
 		{
 			BulletNumbers.text = PlayerPrefs.GetInt("ShotGunBulletNo").ToString();
 			
-			if(MultiTouchScript.fire_fire && _once3==false && ShotGunReload==false && Shotgun_AttackwithAnimation==false && PlayerPrefs.GetInt("ShotGunBulletNo")>0 && PauseControl.Gamepause==false && game_controller.SceneRotation==false)
+			if(touchtouch.fire_bullet && _once3==false && ShotGunReload==false && Shotgun_AttackwithAnimation==false && PlayerPrefs.GetInt("ShotGunBulletNo")>0 && PauseControl.Gamepause==false && game_controller.SceneRotation==false)
 			{
 				ShotGun_Attack=true;			
 				Fire2();
@@ -339,7 +339,7 @@ public class Bullet_Generat : MonoBehaviour
 			
 			// No _once4 latch is set either, so the Vector also fires each frame the input is
 			// held.
-			if(MultiTouchScript.fire_fire && _once4==false && VectorReload==false && Vector_AttackwithAnimation==false && PlayerPrefs.GetInt("VectorGunBulletNo")>0 && PauseControl.Gamepause==false && game_controller.SceneRotation==false)
+			if(touchtouch.fire_bullet && _once4==false && VectorReload==false && Vector_AttackwithAnimation==false && PlayerPrefs.GetInt("VectorGunBulletNo")>0 && PauseControl.Gamepause==false && game_controller.SceneRotation==false)
 			{
 				
 				Vector_Attack=true;			
@@ -369,7 +369,7 @@ public class Bullet_Generat : MonoBehaviour
 		{
 			BulletNumbers.text = PlayerPrefs.GetInt("SniperGunBulletNo").ToString();
 			
-			if(MultiTouchScript.fire_fire && _once5==false && SniperReload==false && Sniper_AttackwithAnimation==false && PlayerPrefs.GetInt("SniperGunBulletNo")>0 && PauseControl.Gamepause==false && game_controller.SceneRotation==false)
+			if(touchtouch.fire_bullet && _once5==false && SniperReload==false && Sniper_AttackwithAnimation==false && PlayerPrefs.GetInt("SniperGunBulletNo")>0 && PauseControl.Gamepause==false && game_controller.SceneRotation==false)
 			{
 				Sniper_Attack=true;			
 				Fire4();
@@ -402,7 +402,7 @@ public class Bullet_Generat : MonoBehaviour
 		{
 			BulletNumbers.text = PlayerPrefs.GetInt("RgmGunBulletNo").ToString();
 			
-			if(MultiTouchScript.fire_fire && _once6==false && RgmReload==false && Rgm_AttackwithAnimation==false && PlayerPrefs.GetInt("RgmGunBulletNo")>0 && PauseControl.Gamepause==false && game_controller.SceneRotation==false)
+			if(touchtouch.fire_bullet && _once6==false && RgmReload==false && Rgm_AttackwithAnimation==false && PlayerPrefs.GetInt("RgmGunBulletNo")>0 && PauseControl.Gamepause==false && game_controller.SceneRotation==false)
 			{
 				
 				Rgm_Attack=true;			

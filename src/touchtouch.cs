@@ -38,6 +38,11 @@ public void OnPress_fire()
 public void OnRelease_fire()
 {
   fire_bullet = false;
+  // Releasing fire re-arms the single-shot guns for the next press.
+  Bullet_Generat._once = false;
+  Bullet_Generat._once3 = false;
+  Bullet_Generat._once5 = false;
+  Bullet_Generat._once6 = false;
   print ("release");
 }
 }
