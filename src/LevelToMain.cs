@@ -17,6 +17,9 @@ public class leveltomain : MonoBehaviour
     }
     public void Onclick_home()
     { 
+        // Restores normal speed, as Onclick_nextlevel does, or a lost or paused level's stopped
+        // time would freeze the next level's intro.
+        Time.timeScale=1;
         SceneManager.LoadScene("MainPage");
     
     }

@@ -87,9 +87,9 @@ public class Levelpage : MonoBehaviour {
 	void Update ()
 	{
 
-		// "LevelLocked" counts the unlocked levels: a value of 3 unlocks indices 0 to 2. It must
-		// not exceed the length of either array, or indexing throws.
-		for (int i = 0; i < PlayerPrefs.GetInt ("LevelLocked"); i++) {
+		// "LevelLocked" counts the unlocked levels: a value of 3 unlocks indices 0 to 2. Winning
+		// level 30 makes it 31, so the loop also stops at the end of the arrays.
+		for (int i = 0; i < PlayerPrefs.GetInt ("LevelLocked") && i < lockedLevl.Length; i++) {
 			lockedLevl[i].SetActive(false);
 			touchButton[i].SetActive(true);	}
 

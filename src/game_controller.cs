@@ -34,11 +34,16 @@ public class game_controller : MonoBehaviour {
 		nailcolor = 1;
 		nailcolor_right = 1;
 		Deadeffect = false;
-		// The per-type spawn totals restart at zero because the win check in Update adds them up.
+		// The spawn totals and kill counts restart at zero because the win check in Update
+		// compares them, and the boss and hulk gates read the kills.
 		PlayerPrefs.SetInt("zombiesCount1", 0);
 		PlayerPrefs.SetInt("zombiesCount2", 0);
 		PlayerPrefs.SetInt("zombiesCount3", 0);
 		PlayerPrefs.SetInt("zombiesCount4", 0);
+		PlayerPrefs.SetInt("BosszombiesCount", 0);
+		PlayerPrefs.SetInt("HulkzombiesCount", 0);
+		PlayerPrefs.SetInt("noOfzombiesDeath", 0);
+		PlayerPrefs.SetInt("noOfBossHulk", 0);
 		zomb1 = 0;
 		zomb2 = 0;
 		zomb3 = 0;
@@ -106,10 +111,10 @@ public class game_controller : MonoBehaviour {
 				if(_onceonce==false)
 				{
 					_onceonce=true;
+					AdMobManager._AdMobInstance.showInterstitial();
 				}
 				tweenposLevelComplete.enabled=true;
 				SceneRotation=true;
-				AdMobManager._AdMobInstance.showInterstitial();
 
 			}
 
