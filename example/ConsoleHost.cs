@@ -23,11 +23,12 @@ public static class ConsoleHost {
 		}
 	}
 
-	/// <summary>Builds the build list and loads its first scene, MainPage.</summary>
+	/// <summary>Builds the build list and loads its first scene, MainPage, and its first frame.</summary>
 	public static void Start () {
 		Scenes.Register ();
 		Host.Start (0);
 		Console.WriteLine ("scene " + SceneManager.GetActiveScene ().name);
+		Run (1);
 	}
 
 	public static void Command (string line) {
