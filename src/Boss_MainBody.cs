@@ -190,7 +190,7 @@ public class Boss_MainBody : MonoBehaviour {
 					PlayerPrefs.SetInt ("TotalCoin",PlayerPrefs.GetInt("TotalCoin")+50);
 					Coin_once_boss = true;
 				}		
-				if (TotalHit >= 2 && Head_Boss.BossHeadHit_count >= 2  && !Coin_once_boss) {
+				if (TotalHit >= 2 && Head_Boss.BossHeadHit_count >= 1  && !Coin_once_boss) {
 					PlayerPrefs.SetInt ("TotalCoin",PlayerPrefs.GetInt("TotalCoin")+20);
 					Coin_once_boss = true;
 				}
