@@ -122,7 +122,7 @@ public class game_controller : MonoBehaviour {
 		if (Deadeffect==false) 
 		{
 			// Damage maps to overlay alpha: 500 gives 0.5. Above 1000 the level is lost.
-			Deadcolor=(float)coatman_mainbody.ForRedFullEffect/1000;
+			Deadcolor=coatman_mainbody.ForRedFullEffect/1000;
 			RedFullEffect.color=new Color(1,1,1,Deadcolor);
 			DeadColors=Deadcolor;
 		}
