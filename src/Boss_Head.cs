@@ -32,14 +32,14 @@ public class Boss_Head : MonoBehaviour {
 			BossHeadHit_count++;
 			Destroy (col.gameObject);
 			BossHitPos = col.gameObject.transform.position;
-			Instantiate(blood_blast,new Vector3(BossHitPos.x,BossHitPos.y,BossHitPos.z),Quaternion.identity);
+			Instantiate(blood_blast,BossHitPos,Quaternion.identity);
 
 		}
 		if (col.gameObject.name == "RgmBullet(Clone)") {
 			BossHeadHit_count++;
 			Destroy (col.gameObject);
 			BossHitPos = col.gameObject.transform.position;
-			Instantiate (RgmBlast, new Vector3 (BossHitPos.x, BossHitPos.y, BossHitPos.z), Quaternion.identity);
+			Instantiate (RgmBlast, BossHitPos, Quaternion.identity);
 		}
 	}
 

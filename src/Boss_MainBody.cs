@@ -86,17 +86,16 @@ public class Boss_MainBody : MonoBehaviour {
 				if (!_once) {
 					if (BossPosCond == 4) {
 						GameObject Effect;
-						Vector3 Posi=new Vector3(ChemicalFirePos.transform.position.x,ChemicalFirePos.transform.position.y,ChemicalFirePos.transform.position.z);
 						Quaternion Rota = Quaternion.Euler (10f, 180f,0f);
 						transform.rotation = Rota; 
-						Effect = Instantiate (ChemicalFire,Posi,Rota);
+						Effect = Instantiate (ChemicalFire,ChemicalFirePos.transform.position,Rota);
 						Destroy (Effect, 2.0f);
 						coatman_mainbody.ForRedFullEffect += 100f;
 						_once = true;
 					} 
 
 					if (BossPosCond == 5) {
-						GameObject G1 = Instantiate (EarthFire, new Vector3 (EarthFirePos.transform.position.x, EarthFirePos.transform.position.y, EarthFirePos.transform.position.z), Quaternion.identity);
+						GameObject G1 = Instantiate (EarthFire, EarthFirePos.transform.position, Quaternion.identity);
 						G1.transform.rotation = Quaternion.Euler (new Vector3 (90f, 0f, 0f));
 						Destroy (G1, 2.5f);
 						coatman_mainbody.ForRedFullEffect += 100f;
@@ -208,7 +207,7 @@ public class Boss_MainBody : MonoBehaviour {
 				// Every 80 frames of dying spawns an Aatama_boss effect at Aatamaposn, removed
 				// after 2.5 s.
 				if (DeathAnimcount_boss >= 80) {
-					GameObject gofstv = Instantiate (Aatama_boss, new Vector3 (Aatamaposn.transform.position.x, Aatamaposn.transform.position.y, Aatamaposn.transform.position.z), Quaternion.identity);
+					GameObject gofstv = Instantiate (Aatama_boss, Aatamaposn.transform.position, Quaternion.identity);
 					gofstv.transform.rotation = Quaternion.Euler (new Vector3 (-90f, 0f, 0f));
 					Destroy (gofstv, 2.5f);
 					DeathAnimcount_boss = 0;
@@ -279,7 +278,7 @@ public class Boss_MainBody : MonoBehaviour {
 				DeathAnimcount_boss++;
 
 				if (DeathAnimcount_boss >= 80) {
-					GameObject gofstv = Instantiate (Aatama_boss, new Vector3 (Aatamaposn.transform.position.x, Aatamaposn.transform.position.y, Aatamaposn.transform.position.z), Quaternion.identity);
+					GameObject gofstv = Instantiate (Aatama_boss, Aatamaposn.transform.position, Quaternion.identity);
 					gofstv.transform.rotation = Quaternion.Euler (new Vector3 (-90f, 0f, 0f));
 					Destroy (gofstv, 2.5f);
 					DeathAnimcount_boss = 0;

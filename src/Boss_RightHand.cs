@@ -34,7 +34,7 @@ public class Boss_RightHand : MonoBehaviour {
 			BossRightHandHit_count++;
 			Destroy (col.gameObject);
 			BossHitPos = col.gameObject.transform.position;
-			Instantiate(blood_blast,new Vector3(BossHitPos.x,BossHitPos.y,BossHitPos.z),Quaternion.identity);
+			Instantiate(blood_blast,BossHitPos,Quaternion.identity);
 
 		}
 		if (col.gameObject.name == "RgmBullet(Clone)") {
@@ -42,7 +42,7 @@ public class Boss_RightHand : MonoBehaviour {
 			BossRightHandHit_count++;
 			Destroy (col.gameObject);
 			BossHitPos = col.gameObject.transform.position;
-			Instantiate (RgmBlast, new Vector3 (BossHitPos.x, BossHitPos.y, BossHitPos.z), Quaternion.identity);
+			Instantiate (RgmBlast, BossHitPos, Quaternion.identity);
 		}
 	}
 }

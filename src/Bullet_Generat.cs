@@ -437,12 +437,12 @@ public class Bullet_Generat : MonoBehaviour
 		//sound
 		Effect_sound = true;
 		//spark
-		GameObject tempfire = Instantiate(BerettaSpark, new Vector3(BerettaSparkpos.transform.position.x,BerettaSparkpos.transform.position.y,BerettaSparkpos.transform.position.z),BulletRotation.rotation);
+		GameObject tempfire = Instantiate(BerettaSpark, BerettaSparkpos.transform.position,BulletRotation.rotation);
 		// The Beretta flash stays 0.1 seconds, twice the 0.05 seconds of the other guns.
 		Destroy(tempfire, 0.1f);
 		
 		//Bullet
-		GameObject tempobj = Instantiate(Bullet, new Vector3(bulletpos.transform.position.x,bulletpos.transform.position.y,bulletpos.transform.position.z),BulletRotation.rotation);
+		GameObject tempobj = Instantiate(Bullet, bulletpos.transform.position,BulletRotation.rotation);
 		// Speed is units per second along the bullet's forward axis: 120 here, 150 AK12, 80 sniper
 		// and 30 for the RGM round.
 		tempobj.GetComponent<Rigidbody>().velocity =tempobj.transform.forward * 120;
@@ -455,11 +455,11 @@ public class Bullet_Generat : MonoBehaviour
 		//sound
 		Effect_sound = true;
 		//spark
-		GameObject tempfire = Instantiate(Ak12Spark, new Vector3(Ak12Sparkpos.transform.position.x,Ak12Sparkpos.transform.position.y,Ak12Sparkpos.transform.position.z),BulletRotation.rotation);
+		GameObject tempfire = Instantiate(Ak12Spark, Ak12Sparkpos.transform.position,BulletRotation.rotation);
 		Destroy(tempfire, 0.05f);
 		
 		//Bullet
-		GameObject tempobj = Instantiate(Bullet, new Vector3(BulletPosGun2.transform.position.x,BulletPosGun2.transform.position.y,BulletPosGun2.transform.position.z),BulletRotation.rotation);
+		GameObject tempobj = Instantiate(Bullet, BulletPosGun2.transform.position,BulletRotation.rotation);
 		tempobj.GetComponent<Rigidbody>().velocity =tempobj.transform.forward * 150;
 		Destroy(tempobj, 5.0f);
 	}	
@@ -469,11 +469,11 @@ public class Bullet_Generat : MonoBehaviour
 		//sound
 		Effect_sound = true;
 		//spark
-		GameObject tempfire = Instantiate(ShotgunSpark, new Vector3(ShotgunSparkpos.transform.position.x,ShotgunSparkpos.transform.position.y,ShotgunSparkpos.transform.position.z),BulletRotation.rotation);
+		GameObject tempfire = Instantiate(ShotgunSpark, ShotgunSparkpos.transform.position,BulletRotation.rotation);
 		Destroy(tempfire, 0.05f);
 		
 		//Bullet
-		GameObject tempobj = Instantiate(Bullet, new Vector3(BulletPosGun3.transform.position.x,BulletPosGun3.transform.position.y,BulletPosGun3.transform.position.z),BulletRotation.rotation);
+		GameObject tempobj = Instantiate(Bullet, BulletPosGun3.transform.position,BulletRotation.rotation);
 		tempobj.GetComponent<Rigidbody>().velocity =tempobj.transform.forward * 120;
 		Destroy(tempobj, 5.0f);
 	}
@@ -483,11 +483,11 @@ public class Bullet_Generat : MonoBehaviour
 		//sound
 		Effect_sound = true;
 		//spark
-		GameObject tempfire = Instantiate(VectorGunSpark, new Vector3(vectorGunSparkpos.transform.position.x,vectorGunSparkpos.transform.position.y,vectorGunSparkpos.transform.position.z),BulletRotation.rotation);
+		GameObject tempfire = Instantiate(VectorGunSpark, vectorGunSparkpos.transform.position,BulletRotation.rotation);
 		Destroy(tempfire, 0.05f);
 		
 		//Bullet
-		GameObject tempobj = Instantiate(Bullet, new Vector3(BulletPosGun4.transform.position.x,BulletPosGun4.transform.position.y,BulletPosGun4.transform.position.z),BulletRotation.rotation);
+		GameObject tempobj = Instantiate(Bullet, BulletPosGun4.transform.position,BulletRotation.rotation);
 		tempobj.GetComponent<Rigidbody>().velocity =tempobj.transform.forward * 120;
 		Destroy(tempobj, 5.0f);
 	}
@@ -497,11 +497,11 @@ public class Bullet_Generat : MonoBehaviour
 		//sound
 		Effect_sound = true;
 		//spark
-		GameObject tempfire = Instantiate(SniperGunSpark, new Vector3(SniperGunSparkpos.transform.position.x,SniperGunSparkpos.transform.position.y,SniperGunSparkpos.transform.position.z),BulletRotation.rotation);
+		GameObject tempfire = Instantiate(SniperGunSpark, SniperGunSparkpos.transform.position,BulletRotation.rotation);
 		Destroy(tempfire, 0.05f);
 		
 		//Bullet
-		GameObject tempobj = Instantiate(Bullet, new Vector3(BulletPosGun5.transform.position.x,BulletPosGun5.transform.position.y,BulletPosGun5.transform.position.z),BulletRotation.rotation);
+		GameObject tempobj = Instantiate(Bullet, BulletPosGun5.transform.position,BulletRotation.rotation);
 		tempobj.GetComponent<Rigidbody>().velocity =tempobj.transform.forward * 80;
 		Destroy(tempobj, 5.0f);
 	}
@@ -511,11 +511,11 @@ public class Bullet_Generat : MonoBehaviour
 		//sound
 		Effect_sound = true;
 		//spark
-		GameObject tempfire = Instantiate(RgmGunSpark, new Vector3(RgmGunSparkpos.transform.position.x,RgmGunSparkpos.transform.position.y,RgmGunSparkpos.transform.position.z),BulletRotation.rotation);
+		GameObject tempfire = Instantiate(RgmGunSpark, RgmGunSparkpos.transform.position,BulletRotation.rotation);
 		Destroy(tempfire, 0.05f);
 		
 		//Bullet
-		GameObject tempobj = Instantiate(BulletRgm, new Vector3(BulletPosGun6.transform.position.x,BulletPosGun6.transform.position.y,BulletPosGun6.transform.position.z),BulletRotation.rotation);
+		GameObject tempobj = Instantiate(BulletRgm, BulletPosGun6.transform.position,BulletRotation.rotation);
 		tempobj.GetComponent<Rigidbody>().velocity =tempobj.transform.forward * 30;
 		Destroy(tempobj, 5.0f);
 	}

@@ -34,14 +34,14 @@ public class Bullet_cond : MonoBehaviour {
 			// Destroy takes effect at the end of the frame, so the position can still be read
 			// after the call.
 			OtherHitpos =col.gameObject.transform.position;
-			Instantiate(spark_hit, new Vector3(OtherHitpos .x,OtherHitpos .y,OtherHitpos .z), Quaternion.identity);
+			Instantiate(spark_hit, OtherHitpos, Quaternion.identity);
 		}
 
 		if(col.gameObject.name=="RgmBullet(Clone)")
 		{	
 			Destroy(col.gameObject);	
 			OtherHitpos =col.gameObject.transform.position;
-			Instantiate(Heavy_Blast, new Vector3(OtherHitpos .x,OtherHitpos .y,OtherHitpos .z), Quaternion.identity);
+			Instantiate(Heavy_Blast, OtherHitpos, Quaternion.identity);
 		}
 
 		

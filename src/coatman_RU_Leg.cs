@@ -37,7 +37,7 @@ public class coatman_RU_Leg : MonoBehaviour {
 						
 			// Still readable because Destroy waits until the end of the frame.
 			CoatmanHitPos =col.gameObject.transform.position;
-			Instantiate(blood_blast, new Vector3(CoatmanHitPos.x,CoatmanHitPos.y,CoatmanHitPos.z), Quaternion.identity);
+			Instantiate(blood_blast, CoatmanHitPos, Quaternion.identity);
 			
 		}
 		
@@ -51,7 +51,7 @@ public class coatman_RU_Leg : MonoBehaviour {
 			
 						
 			CoatmanHitPos =col.gameObject.transform.position;
-			Instantiate(BlastRgm, new Vector3(CoatmanHitPos.x,CoatmanHitPos.y,CoatmanHitPos.z), Quaternion.identity);
+			Instantiate(BlastRgm, CoatmanHitPos, Quaternion.identity);
 			
 		}
 	}

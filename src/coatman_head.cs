@@ -33,7 +33,7 @@ public class coatman_head : MonoBehaviour {
 						
 			// Still readable because Destroy waits until the end of the frame.
 			CoatmanHitPos =col.gameObject.transform.position;
-			Instantiate(blood_blast, new Vector3(CoatmanHitPos.x,CoatmanHitPos.y,CoatmanHitPos.z), Quaternion.identity);
+			Instantiate(blood_blast, CoatmanHitPos, Quaternion.identity);
 			
 		}
 		
@@ -47,7 +47,7 @@ public class coatman_head : MonoBehaviour {
 			
 						
 			CoatmanHitPos =col.gameObject.transform.position;
-			Instantiate(BlastRgm, new Vector3(CoatmanHitPos.x,CoatmanHitPos.y,CoatmanHitPos.z), Quaternion.identity);
+			Instantiate(BlastRgm, CoatmanHitPos, Quaternion.identity);
 			
 		}
 	}
