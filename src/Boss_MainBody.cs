@@ -95,9 +95,9 @@ public class Boss_MainBody : MonoBehaviour {
 					} 
 
 					if (BossPosCond == 5) {
-						GameObject G1 = Instantiate (EarthFire, EarthFirePos.transform.position, Quaternion.identity);
-						G1.transform.rotation = Quaternion.Euler (new Vector3 (90f, 0f, 0f));
-						Destroy (G1, 2.5f);
+						GameObject EarthEffect = Instantiate (EarthFire, EarthFirePos.transform.position, Quaternion.identity);
+						EarthEffect.transform.rotation = Quaternion.Euler (new Vector3 (90f, 0f, 0f));
+						Destroy (EarthEffect, 2.5f);
 						coatman_mainbody.ForRedFullEffect += 100f;
 						_once = true;
 					}
@@ -207,9 +207,9 @@ public class Boss_MainBody : MonoBehaviour {
 				// Every 80 frames of dying spawns an Aatama_boss effect at Aatamaposn, removed
 				// after 2.5 s.
 				if (DeathAnimcount_boss >= 80) {
-					GameObject gofstv = Instantiate (Aatama_boss, Aatamaposn.transform.position, Quaternion.identity);
-					gofstv.transform.rotation = Quaternion.Euler (new Vector3 (-90f, 0f, 0f));
-					Destroy (gofstv, 2.5f);
+					GameObject DeathEffect = Instantiate (Aatama_boss, Aatamaposn.transform.position, Quaternion.identity);
+					DeathEffect.transform.rotation = Quaternion.Euler (new Vector3 (-90f, 0f, 0f));
+					Destroy (DeathEffect, 2.5f);
 					DeathAnimcount_boss = 0;
 				}
 
@@ -278,9 +278,9 @@ public class Boss_MainBody : MonoBehaviour {
 				DeathAnimcount_boss++;
 
 				if (DeathAnimcount_boss >= 80) {
-					GameObject gofstv = Instantiate (Aatama_boss, Aatamaposn.transform.position, Quaternion.identity);
-					gofstv.transform.rotation = Quaternion.Euler (new Vector3 (-90f, 0f, 0f));
-					Destroy (gofstv, 2.5f);
+					GameObject DeathEffect = Instantiate (Aatama_boss, Aatamaposn.transform.position, Quaternion.identity);
+					DeathEffect.transform.rotation = Quaternion.Euler (new Vector3 (-90f, 0f, 0f));
+					Destroy (DeathEffect, 2.5f);
 					DeathAnimcount_boss = 0;
 				}
 
